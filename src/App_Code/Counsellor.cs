@@ -1,0 +1,4 @@
+public class Counsellor
+{
+    public int co_id { get; set; }
+}
