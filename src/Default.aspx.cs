@@ -105,7 +105,7 @@ public partial class Counsellor_Default : System.Web.UI.Page
     }
     private void FillBatches()
     {
-        if (Session[""] != null)
+        if (Session["centerid"] != null)
         {
             int cid = Convert.ToInt32(Session["centerid"].ToString());
             GridView1.DataSource = bat.AllBatches(cid);
