@@ -1,6 +1,5 @@
 #!/bin/bash
-# Serves the site (src/ or $1) at http://127.0.0.1:PORT/Default.aspx (PORT: $2 or 8080), fastcgi-mono-server4 on
-# PORT+1 behind nginx; the database is made from the schema when missing.
+# Serves the site ($1 or src/) on 127.0.0.1:$2 (8080) through nginx and fastcgi-mono-server4 on $2+1.
 site=$(realpath "${1:-src}"); port=${2:-8080}
 [ -f "$site/App_Data/centre.db" ] || sqlite3 "$site/App_Data/centre.db" < "$site/App_Data/schema.sql"
 fastcgi-mono-server4 /applications=/:"$site" /socket=tcp:127.0.0.1:$((port+1)) &

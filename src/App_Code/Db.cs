@@ -4,7 +4,7 @@ using Mono.Data.Sqlite;
 
 public class Db
 {
-    // Runs one command on the site's database; values are bound as @p0, @p1 and so on.
+    // Values are bound as @p0, @p1 and so on.
     public static DataTable Run(string sql, params object[] values)
     {
         using (var con = new SqliteConnection(ConfigurationManager.ConnectionStrings["centre"].ConnectionString))
