@@ -70,6 +70,8 @@ public partial class Counsellor_Default : System.Web.UI.Page
     }
     protected void btnAdd_Click(object sender, EventArgs e)
     {
+        if (drpFac.SelectedIndex == 0 || drpTech.SelectedIndex == 0 || txtsdate.Text == "")
+            return;
         bat.BatchName = txtbatchname.Text;
         string days = "";
 
@@ -85,7 +87,7 @@ public partial class Counsellor_Default : System.Web.UI.Page
         bat.BatchDays = days.Length > 0 ? days.Remove(days.Length - 1) : days;
         bat.facId = (Int16)Convert.ToInt16(drpFac.SelectedItem.Value);
         bat.StartDate = Convert.ToDateTime(txtsdate.Text);
-        bat.center = new Center() { center_id = 1 };
+        bat.center = new Center() { center_id = Convert.ToInt32(Session["centerid"].ToString()) };
         bat.BatchStatus = drpStatus.SelectedItem.Text;
         bat.technology = new Technology() { techId = (Int16)Convert.ToInt16(drpTech.SelectedItem.Value) };
         bat.counsellor = new Counsellor() { co_id = 1 };
@@ -114,9 +116,9 @@ public partial class Counsellor_Default : System.Web.UI.Page
     }
     protected void drpFac_SelectedIndexChanged(object sender, EventArgs e)
     {
-        // A name is only built once both lists hold a real choice, not the placeholder inserted at
-        // index 0.
-        if( drpFac.SelectedItem.Text != "Select Faculty" && drpTech.SelectedItem.Text != "Select Technology")
+        // A name is only built once a date is given and both lists hold a real choice, not the
+        // placeholder inserted at index 0.
+        if( drpFac.SelectedItem.Text != "Select Faculty" && drpTech.SelectedItem.Text != "Select Technology" && txtsdate.Text != "")
         {
         DateTime d = Convert.ToDateTime(txtsdate.Text);
         string day;

@@ -1,5 +1,5 @@
 #!/bin/bash
-# Drives the served page with curl as a browser does, on a copy of the site with a database of its own.
+# Drives the served page with curl as a browser does, on its own copy of the site.
 cd "$(dirname "$0")/.."
 site=$(mktemp -d); cp -r src/. $site; rm -f $site/App_Data/*.db
 db=$site/App_Data/centre.db url=http://127.0.0.1:8090 jar=$site/jar page=$site/page pass=0 fail=0
@@ -13,7 +13,7 @@ field() { sed -n "s/.*id=\"$1\" value=\"\([^\"]*\)\".*/\1/p" $page; }
 signin() { rm -f $jar; curl -s -L -b $jar -c $jar "$url/$1" > $page; }
 post() {
   local a=() f
-  for f in "__VIEWSTATE=$(field __VIEWSTATE)" "__EVENTVALIDATION=$(field __EVENTVALIDATION)" txtsdate=2026-03-05 "$@"; do
+  for f in "__VIEWSTATE=$(field __VIEWSTATE)" "__EVENTVALIDATION=$(field __EVENTVALIDATION)" txtsdate=${d-2026-03-05} "$@"; do
     a+=(--data-urlencode "$f")
   done
   curl -s -b $jar -c $jar $url/Default.aspx "${a[@]}" > $page.new; mv $page.new $page
@@ -38,12 +38,17 @@ check "no name while the technology is a placeholder" hasnt "_Anita"
 post drpTech=1 drpFac=1 __EVENTTARGET=drpFac
 check "a faculty picked suggests the name" has 'value="5Mar_Java_Ravi"'
 
-post drpTech=1 drpFac=1 drpStatus=Running txtbatchname=New_Batch 'chkDays$0=Mon' 'chkDays$2=Wed' "btnAdd=Add Batch"
-check "the batch is saved" [ "$(sql "select BatchDays, facId, StartDate, BatchStatus, techId, center_id, co_id from Batch where BatchName = 'New_Batch'")" = "Mon,Wed|1|2026-03-05 00:00:00|Running|1|1|1" ]
+signin "stubs/Login.aspx?centerid=2"
+d= post drpTech=1 drpFac=3 __EVENTTARGET=drpFac
+check "no date: no name, no error" eval 'has "value=\"Add Batch\"" && hasnt _Suresh'
+post drpTech=1 drpFac=3 drpStatus=Running txtbatchname=New_Batch 'chkDays$0=Mon' 'chkDays$2=Wed' "btnAdd=Add Batch"
+check "the batch is saved" [ "$(sql "select BatchDays, facId, StartDate, BatchStatus, techId, center_id, co_id from Batch where BatchName = 'New_Batch'")" = "Mon,Wed|3|2026-03-05 00:00:00|Running|1|2|1" ]
 check "Batch Added..." has "Batch Added..."
 check "the grid shows it at once" has ">New_Batch<"
 check "the form is cleared" eval 'has "selected=\"selected\" value=\"Select Faculty\"" && hasnt "value=\"New_Batch\""'
-post drpTech=1 drpFac=2 drpStatus=Running "btnAdd=Add Batch"
+post "btnAdd=Add Batch"
+check "placeholders: no error" has 'value="Add Batch"'
+post drpTech=1 drpFac=3 "btnAdd=Add Batch"
 check "no day ticked: empty days" [ "$(sql "select quote(BatchDays) from Batch order by BatchId desc limit 1")" = "''" ]
 
 kill -- -$pid; rm -rf $site
