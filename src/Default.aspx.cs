@@ -85,11 +85,11 @@ public partial class Counsellor_Default : System.Web.UI.Page
         // Items are joined with a trailing comma, so the last one is dropped here; with no day
         // ticked the string stays empty.
         bat.BatchDays = days.Length > 0 ? days.Remove(days.Length - 1) : days;
-        bat.facId = (Int16)Convert.ToInt16(drpFac.SelectedItem.Value);
+        bat.facId = Convert.ToInt16(drpFac.SelectedItem.Value);
         bat.StartDate = Convert.ToDateTime(txtsdate.Text);
         bat.center = new Center() { center_id = Convert.ToInt32(Session["centerid"].ToString()) };
         bat.BatchStatus = drpStatus.SelectedItem.Text;
-        bat.technology = new Technology() { techId = (Int16)Convert.ToInt16(drpTech.SelectedItem.Value) };
+        bat.technology = new Technology() { techId = Convert.ToInt16(drpTech.SelectedItem.Value) };
         bat.counsellor = new Counsellor() { co_id = 1 };
 
         bat.Add();
