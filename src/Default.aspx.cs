@@ -121,13 +121,9 @@ public partial class Counsellor_Default : System.Web.UI.Page
         if( drpFac.SelectedItem.Text != "Select Faculty" && drpTech.SelectedItem.Text != "Select Technology" && txtsdate.Text != "")
         {
         DateTime d = Convert.ToDateTime(txtsdate.Text);
-        string day;
-        int month;
-        day = d.Day.ToString();
-        month = d.Month;
         // Month is 1 to 12, so it is shifted down by one to index the zero-based name table, e.g.
         // 5 March with Java and Ravi gives "5Mar_Java_Ravi".
-        txtbatchname.Text = day + Month[month - 1] + "_" + drpTech.SelectedItem.Text + "_" + drpFac.SelectedItem.Text;
+        txtbatchname.Text = d.Day + Month[d.Month - 1] + "_" + drpTech.SelectedItem.Text + "_" + drpFac.SelectedItem.Text;
         }
     }
 }
